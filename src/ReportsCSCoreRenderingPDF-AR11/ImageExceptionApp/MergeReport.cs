@@ -12,7 +12,7 @@ namespace ImageExceptionApp
     /// </summary>
     class MergeReport
     {
-        private int processedDocument;
+        private volatile int processedDocument;
         private int totalDocument;
         private object locker;
 
@@ -48,7 +48,7 @@ namespace ImageExceptionApp
 
             // Get entry assembly file path.
             var path = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) 
-                       + "\\..\\..\\..\\Resources\\template.rpx";
+                       + "/../../../Resources/template.rpx";
 
             string strXMLBody = string.Empty;
             strXMLBody = File.ReadAllText(path);
