@@ -50,8 +50,7 @@ namespace ImageExceptionApp
             var path = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) 
                        + "/../../../Resources/template.rpx";
 
-            string strXMLBody = string.Empty;
-            strXMLBody = File.ReadAllText(path);
+            string strXMLBody = File.ReadAllText(path);
 
             // Parses the RPX contents and wraps them in a reader.
             XmlDocument xDoc;
