@@ -53,8 +53,7 @@ namespace ImageExceptionApp
             string strXMLBody = File.ReadAllText(path);
 
             // Parses the RPX contents and wraps them in a reader.
-            XmlDocument xDoc;
-            xDoc = new XmlDocument();
+            XmlDocument xDoc = new XmlDocument();
             xDoc.LoadXml(strXMLBody);
             srChild = new StringReader(xDoc.InnerXml);
 
